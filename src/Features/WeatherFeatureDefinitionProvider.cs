@@ -9,11 +9,11 @@ namespace Zalvotia.Ics.Weather.Features
     {
         public override void Define(IFeatureDefinitionContext context)
         {
-            var groups = context.AddGroup(WeatherFeatures.GroupName, L("Weather"));
+            var group = context.AddGroup(WeatherFeatures.GroupName, L("Weather"));
 
             // Off by default, so a tenant gets no weather permissions until this is switched on.
             // Visible to clients so the UI can hide the module.
-            groups.AddFeature(
+            group.AddFeature(
                 WeatherFeatures.EnableModule,
                 defaultValue: false.ToString(),
                 L("Feature:EnableModule"),
@@ -23,7 +23,7 @@ namespace Zalvotia.Ics.Weather.Features
 
             // Independent of EnableModule. Nothing here stops the toolbar flag from being on while
             // the module is off.
-            groups.AddFeature(
+            group.AddFeature(
                 WeatherFeatures.ShowToolbar,
                 defaultValue: false.ToString(),
                 L("Feature:ShowToolbar"),
