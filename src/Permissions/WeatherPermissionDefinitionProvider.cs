@@ -24,16 +24,16 @@ namespace Zalvotia.Ics.Weather.Permissions
             weatherPermission.AddChild(WeatherPermissions.WeatherArea.Delete, L("Permission:Delete"));
 
             //实况
-            var weatherNowRecordPermission = group.AddPermission(WeatherPermissions.WeatherNowRecord.Default, L("Permission:WeatherNowRecord"));
+            group.AddPermission(WeatherPermissions.WeatherNowRecord.Default, L("Permission:WeatherNowRecord"));
             //潮汐
-            var weatherTideRecordPermission = group.AddPermission(WeatherPermissions.WeatherTideRecord.Default, L("Permission:WeatherTideRecord")); 
+            group.AddPermission(WeatherPermissions.WeatherTideRecord.Default, L("Permission:WeatherTideRecord")); 
             //预警
-            var weatherWarningRecordPermission = group.AddPermission(WeatherPermissions.WeatherWarningRecord.Default, L("Permission:WeatherWarningRecord"));
+            group.AddPermission(WeatherPermissions.WeatherWarningRecord.Default, L("Permission:WeatherWarningRecord"));
             //台风
-            var weatherTyphoonRecordPermission = group.AddPermission(WeatherPermissions.WeatherTyphoonRecord.Default, L("Permission:WeatherTyphoonRecord"));
+            group.AddPermission(WeatherPermissions.WeatherTyphoonRecord.Default, L("Permission:WeatherTyphoonRecord"));
             // RealTime is added at group level, not as a child of the typhoon Default, so each can
             // be granted independently.
-            var weatherTyphoonRealTimeRecordPermission = group.AddPermission(WeatherPermissions.WeatherTyphoonRecord.RealTime, L("Permission:WeatherTyphoonRealTime"));
+            group.AddPermission(WeatherPermissions.WeatherTyphoonRecord.RealTime, L("Permission:WeatherTyphoonRealTime"));
 
             // One stateless checker instance is shared by all permissions.
             var simpleStateChecker = new WeatherEnableSimpleStateChecker();
