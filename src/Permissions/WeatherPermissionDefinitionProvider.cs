@@ -16,12 +16,12 @@ namespace Zalvotia.Ics.Weather.Permissions
             group.AddPermission(WeatherPermissions.Home.Default, L("Permission:Home"));
 
             //气象地区
-            var weatherPermission = group.AddPermission(WeatherPermissions.WeatherArea.Default, L("Permission:WeatherArea"));
+            var weatherAreaPermission = group.AddPermission(WeatherPermissions.WeatherArea.Default, L("Permission:WeatherArea"));
             // The children sit under the area Default permission, so they only take effect while
             // the parent is granted.
-            weatherPermission.AddChild(WeatherPermissions.WeatherArea.Create, L("Permission:Create"));
-            weatherPermission.AddChild(WeatherPermissions.WeatherArea.Update, L("Permission:Update"));
-            weatherPermission.AddChild(WeatherPermissions.WeatherArea.Delete, L("Permission:Delete"));
+            weatherAreaPermission.AddChild(WeatherPermissions.WeatherArea.Create, L("Permission:Create"));
+            weatherAreaPermission.AddChild(WeatherPermissions.WeatherArea.Update, L("Permission:Update"));
+            weatherAreaPermission.AddChild(WeatherPermissions.WeatherArea.Delete, L("Permission:Delete"));
 
             //实况
             group.AddPermission(WeatherPermissions.WeatherNowRecord.Default, L("Permission:WeatherNowRecord"));
